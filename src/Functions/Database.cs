@@ -73,17 +73,7 @@ namespace AtualizaProdutos.Functions
             {
                 foreach (var model in produto)
                 {
-                    // CSOSN arrives padded to four digits for the lookup; a leading zero is
-                    // dropped to store three, e.g. "0102" becomes "102". Substring(1, 3) assumes
-                    // exactly four characters.
-                    if (!string.IsNullOrEmpty(model.CsosnContribuinte) && model.CsosnContribuinte[0] == '0')
-                    {
-                        model.CsosnContribuinte = model.CsosnContribuinte.Substring(1, 3);
-                    }
-                    if (!string.IsNullOrEmpty(model.CsosnNaoContribuinte) && model.CsosnNaoContribuinte[0] == '0')
-                    {
-                        model.CsosnNaoContribuinte = model.CsosnNaoContribuinte.Substring(1, 3);
-                    }
+                    TrimCsosn(model);
                     queryUpdate = queryUpdate + "Update Produtos Set";
                     if (_data.NcmImport)
                     {
@@ -233,6 +223,22 @@ namespace AtualizaProdutos.Functions
             }
         }
 
+        /// <summary>
+        /// CSOSN arrives padded to four digits for the lookup; a leading zero is dropped to store
+        /// three, e.g. "0102" becomes "102". Substring(1, 3) assumes exactly four characters.
+        /// </summary>
+        private static void TrimCsosn(Produto model)
+        {
+            if (!string.IsNullOrEmpty(model.CsosnContribuinte) && model.CsosnContribuinte[0] == '0')
+            {
+                model.CsosnContribuinte = model.CsosnContribuinte.Substring(1, 3);
+            }
+            if (!string.IsNullOrEmpty(model.CsosnNaoContribuinte) && model.CsosnNaoContribuinte[0] == '0')
+            {
+                model.CsosnNaoContribuinte = model.CsosnNaoContribuinte.Substring(1, 3);
+            }
+        }
+
         public List<string> GetEmpresas()
         {
             var connectionPool = new SqlServer(_server, _database, _user, _password);
@@ -286,7 +292,6 @@ namespace AtualizaProdutos.Functions
 
         /// <summary>
         /// Writes every selected field even when the cell is blank, clearing the stored value.
-        /// CSOSN is stored as padded here, and the leading-zero trim in Insert is not applied.
         /// </summary>
         public void InsertWithEmpty(List<Produto> produto)
         {
@@ -301,6 +306,7 @@ namespace AtualizaProdutos.Functions
             {
                 foreach (var model in produto)
                 {
+                    TrimCsosn(model);
                     queryUpdate = queryUpdate + "Update Produtos Set";
                     if (_data.NcmImport)
                     {

@@ -37,9 +37,6 @@ namespace AtualizaProdutos.Functions
                     throw new Exception("Selecione o Caminho do arquivo");
                 }
 
-                // EPPlus requires a license context before any package is opened.
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
-
                 _package = new ExcelPackage(new FileInfo(_path));
                 _workbook = _package.Workbook;
                 // Only the first worksheet is read; later sheets are ignored.
@@ -284,9 +281,7 @@ namespace AtualizaProdutos.Functions
                                 countCstNContr++;
                             }
                         }
-                        // Unlike the CSOSN checks, this does not look at which CST flag is set, so
-                        // a bad code in an unselected CST column still aborts.
-                        if (!string.IsNullOrEmpty(prod.CstContribuinte) && countCst == 0)
+                        if (!string.IsNullOrEmpty(prod.CstContribuinte) && countCst == 0 && data.CstContribuinteImport)
                         {
                             throw new Exception($"CST " +
                                 $"{prod.CstContribuinte} não cadastrado no Service, realize o cadastro antes de utilizá-lo!");
@@ -294,7 +289,7 @@ namespace AtualizaProdutos.Functions
                         countCst = 0;
 
 
-                        if (!string.IsNullOrEmpty(prod.CstNaoContribuinte) && countCstNContr == 0)
+                        if (!string.IsNullOrEmpty(prod.CstNaoContribuinte) && countCstNContr == 0 && data.CstNaoContribuinteImport)
                         {
                             throw new Exception($"CST " +
                                 $"{prod.CstNaoContribuinte} não cadastrado no Service, realize o cadastro antes de utilizá-lo!");
