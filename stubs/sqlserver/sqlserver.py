@@ -41,7 +41,6 @@ TRANSLATIONS = [
 ]
 
 
-
 def split_statements(sql):
     """Splits a batch on ';' outside quoted strings and translates each statement."""
     statements, current = [], ""
@@ -103,8 +102,6 @@ def open_database(path, seed):
     return conn
 
 
-
-
 def b_varchar(text):
     return bytes([len(text)]) + text.encode("utf-16-le")
 
@@ -141,7 +138,6 @@ def result_set(columns, rows):
                 encoded = str(value).encode("utf-16-le")
                 data += struct.pack("<H", len(encoded)) + encoded
     return data
-
 
 
 class TdsHandler(socketserver.BaseRequestHandler):

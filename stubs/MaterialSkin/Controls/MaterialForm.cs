@@ -23,7 +23,6 @@ namespace MaterialSkin.Controls
 
         public MaterialForm()
         {
-            Padding = new Padding(3, 55, 3, 3);
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
