@@ -31,14 +31,11 @@ namespace MaterialSkin
 
     public class ColorScheme
     {
-        public readonly Color PrimaryColor, DarkPrimaryColor, LightPrimaryColor, AccentColor, TextColor;
+        public readonly Color PrimaryColor, TextColor;
 
         public ColorScheme(Primary primary, Primary darkPrimary, Primary lightPrimary, Accent accent, TextShade textShade)
         {
             PrimaryColor = FromRgb((int)primary);
-            DarkPrimaryColor = FromRgb((int)darkPrimary);
-            LightPrimaryColor = FromRgb((int)lightPrimary);
-            AccentColor = FromRgb((int)accent);
             TextColor = FromRgb((int)textShade);
         }
 

@@ -92,7 +92,7 @@ namespace MaterialSkin
                 }
                 if (control is MaterialButton button && _colorScheme != null)
                 {
-                    button.ApplyScheme(_colorScheme, BackgroundColor);
+                    button.ApplyScheme(_colorScheme);
                 }
                 UpdateControls(control.Controls);
             }

@@ -63,14 +63,11 @@ namespace MaterialSkin.Controls
     {
         public enum MaterialButtonDensity
         {
-            Default,
-            Dense
+            Default
         }
 
         public enum MaterialButtonType
         {
-            Text,
-            Outlined,
             Contained
         }
 
@@ -96,21 +93,14 @@ namespace MaterialSkin.Controls
         }
 
         /// <summary>
-        /// A contained button is filled with the primary colour (the accent colour when asked)
-        /// and written in the text shade; the others are written in that colour on the background.
+        /// A contained button is filled with the primary colour and written in the text shade.
         /// </summary>
-        internal void ApplyScheme(ColorScheme scheme, Color background)
+        internal void ApplyScheme(ColorScheme scheme)
         {
-            var color = UseAccentColor ? scheme.AccentColor : scheme.PrimaryColor;
             if (Type == MaterialButtonType.Contained)
             {
-                BackColor = color;
+                BackColor = scheme.PrimaryColor;
                 ForeColor = scheme.TextColor;
-            }
-            else
-            {
-                BackColor = background;
-                ForeColor = NoAccentTextColor.IsEmpty ? color : NoAccentTextColor;
             }
         }
     }
