@@ -3,6 +3,7 @@ using AtualizaProdutos.Views;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -112,6 +113,35 @@ namespace AtualizaProdutos.Tests
             var eventos = _app.Query("Select EventosProduto from LocalizaProdutos where CodProduto >= 100");
             Assert.Equal(602, eventos.Count);
             Assert.All(eventos, evento => Assert.Equal(JobTests.Evento("Inicial"), evento));
+        }
+
+        [Fact]
+        public void EmptySheetPathIsShownInTheErrorBoxAndHomeStaysOpen()
+        {
+            string message = null;
+            _app.Ui(() =>
+            {
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Erro");
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        // Mono's message box keeps its text in this field.
+                        message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                _app.Find<TabControl>("tabControlador").SelectedIndex = 1;
+                _app.Find<TextBox>("txtSheetPath").Text = "";
+                _app.Find<Button>("btnValidateSheet").PerformClick();
+            });
+
+            Assert.Equal("Selecione o Caminho do arquivo", message);
+            _app.Ui(() => Assert.Equal("Erro na conexão, selecione a planilha correta!", _app.Find<Label>("lblStatConnectionExcel").Text));
+            Assert.Contains(_app.Home, Application.OpenForms.Cast<Form>());
         }
 
         [Fact]

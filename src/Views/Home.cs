@@ -100,10 +100,11 @@ namespace AtualizaProdutos.Views
         private void btnValidateSheet_Click(object sender, EventArgs e)
         {
             
-            Excel excel = new Excel(txtSheetPath.Text);
+            Excel excel = null;
 
             try 
             {
+                excel = new Excel(txtSheetPath.Text);
                 lblStatConnectionExcel.Text = "Realizando Conexão!";
                 excel.ValidateColumns();
                 // One row fewer than RowsCount is shown, so a sheet of 11 rows reports 10
@@ -123,7 +124,7 @@ namespace AtualizaProdutos.Views
             finally
             {
                 // Releases the spreadsheet even when validation fails.
-                excel.Dispose();
+                excel?.Dispose();
             }
             
         }
@@ -141,11 +142,11 @@ namespace AtualizaProdutos.Views
         private void btnImport_Click(object sender, EventArgs e)
         {
             Import import = new Import();
-            Excel excel = new Excel(txtSheetPath.Text);
             progress.Value = 0;
 
             try
             {
+                Excel excel = new Excel(txtSheetPath.Text);
                 // The password prompt comes first. If it throws, nothing is built or written, and
                 // the finally block re-enables the interface.
                 ValidateAdminPass();
