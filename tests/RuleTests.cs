@@ -1,7 +1,10 @@
 using AtualizaProdutos.ConnectionPool;
 using AtualizaProdutos.Views;
+using ConversorService;
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -145,15 +148,80 @@ namespace AtualizaProdutos.Tests
         }
 
         [Fact]
-        public void FailedStatementRollsItsBatchBack()
+        public void FailedStatementRollsItsBatchBackAndEachFailedQueryClosesItsConnection()
         {
             var sqlServer = new SqlServer(_app.Server, AppFixture.Database, AppFixture.User, AppFixture.Password);
+            var connection = typeof(SqlServer).GetField("_sqlCon", BindingFlags.NonPublic | BindingFlags.Instance);
 
             var error = Assert.Throws<Exception>(() => sqlServer.RunQuery(
                 "Update Produtos Set Ncm = '77777777' Where CodProduto = 28;\nUpdate ProdutosInexistentes Set Ncm = '1' Where CodProduto = 28;"));
 
             Assert.StartsWith("Houve um erro ao gravar os dados: ", error.Message);
             Assert.StartsWith("10000000|", _app.Produto(28));
+            Assert.Equal(ConnectionState.Closed, ((SqlConnection)connection.GetValue(sqlServer)).State);
+
+            Assert.ThrowsAny<Exception>(() => sqlServer.RunReturnQuery("Select Ncm from ProdutosInexistentes"));
+            Assert.Equal(ConnectionState.Closed, ((SqlConnection)connection.GetValue(sqlServer)).State);
+        }
+
+        [Fact]
+        public void FailedInsertIsShownAsAnErrorAndTheWindowUnlocksOnlyWhenItEnds()
+        {
+            var sheet = _app.Sheet(AppFixture.Header, new object[] { 29, "29292929" });
+            string caption = null, message = null;
+            var lockedWhileInserting = false;
+            // With the companies table out of the way, the sheet is read and the insert then
+            // fails on its worker thread.
+            new SqlServer(_app.Server, AppFixture.Database, AppFixture.User, AppFixture.Password).RunQuery("Alter Table Empresas Rename To EmpresasAusentes");
+            try
+            {
+                _app.Ui(() =>
+                {
+                    foreach (var name in new[] { "chckCsosnNContr", "chckCest", "chckCstNContr", "chckNcm", "chckCsosn", "chckCst", "chckSt", "chckWriteEmpty" })
+                    {
+                        _app.Find<CheckBox>(name).Checked = name == "chckNcm";
+                    }
+                    _app.Find<TextBox>("txtServer").Text = _app.Server;
+                    _app.Find<TextBox>("txtDatabase").Text = AppFixture.Database;
+                    _app.Find<TextBox>("txtUser").Text = AppFixture.User;
+                    _app.Find<TextBox>("txtPassword").Text = AppFixture.Password;
+                    _app.Find<TextBox>("txtSheetPath").Text = sheet;
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        // The password dialog is answered as accepted; the message box that the
+                        // insert's continuation shows from its own thread is read and closed there.
+                        var pass = Application.OpenForms.OfType<FrmPass>().FirstOrDefault();
+                        if (pass != null)
+                        {
+                            pass.DialogResult = DialogResult.OK;
+                        }
+                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (box != null)
+                        {
+                            timer.Stop();
+                            message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                            caption = box.Text;
+                            box.BeginInvoke((MethodInvoker)box.Close);
+                        }
+                    };
+                    timer.Start();
+                    _app.Find<TabControl>("tabControlador").SelectedIndex = 2;
+                    _app.Find<Button>("btnImport").PerformClick();
+                    lockedWhileInserting = !_app.Find<Button>("btnImport").Enabled;
+                });
+                System.Threading.SpinWait.SpinUntil(() => message != null, 10000);
+            }
+            finally
+            {
+                new SqlServer(_app.Server, AppFixture.Database, AppFixture.User, AppFixture.Password).RunQuery("Alter Table EmpresasAusentes Rename To Empresas");
+            }
+
+            Assert.True(lockedWhileInserting);
+            Assert.Equal("Erro!", caption);
+            Assert.Contains("Empresas", message);
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => { var enabled = false; _app.Ui(() => enabled = _app.Find<Button>("btnImport").Enabled); return enabled; }, 10000));
+            Assert.StartsWith("10000000|", _app.Produto(29));
         }
     }
 }

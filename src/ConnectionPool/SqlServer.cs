@@ -7,7 +7,7 @@ namespace AtualizaProdutos.ConnectionPool
 {
     /// <summary>
     /// Wraps one SQL Server login; every query method opens a fresh connection and closes it before
-    /// returning on success.
+    /// returning or throwing.
     /// </summary>
     public class SqlServer
     {
@@ -98,16 +98,21 @@ namespace AtualizaProdutos.ConnectionPool
             _query = new SqlCommand();
             _query.Connection = _sqlCon;
             _query.CommandText = command;
-            // Load reads the whole result set before the loop; only column 0 of each row is kept,
-            // and DBNull becomes an empty string.
-            tabela.Load(_query.ExecuteReader());
-
-            foreach (DataRow dr in tabela.Rows)
+            try
             {
-                lista.Add(dr[0].ToString());
-            }
+                // Load reads the whole result set before the loop; only column 0 of each row is
+                // kept, and DBNull becomes an empty string.
+                tabela.Load(_query.ExecuteReader());
 
-            Disconnect();
+                foreach (DataRow dr in tabela.Rows)
+                {
+                    lista.Add(dr[0].ToString());
+                }
+            }
+            finally
+            {
+                Disconnect();
+            }
 
             return lista;
         }
@@ -146,9 +151,10 @@ namespace AtualizaProdutos.ConnectionPool
 
                 throw new Exception("Houve um erro ao gravar os dados: " + ex.Message);
             }
-
-            // Reached only on success; after an exception the connection stays open.
-            Disconnect();
+            finally
+            {
+                Disconnect();
+            }
 
             _query = null;
         }

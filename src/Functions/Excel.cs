@@ -309,6 +309,7 @@ namespace AtualizaProdutos.Functions
                         formErros.listNcm.Items.Add(error);
                     }
                     formErros.ShowDialog();
+                    formErros.Dispose();
 
                     throw new Exception("Alguns NCMs apresentaram erro, verifique!");
                 }

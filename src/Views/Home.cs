@@ -143,12 +143,13 @@ namespace AtualizaProdutos.Views
         {
             Import import = new Import();
             progress.Value = 0;
+            Excel excel = null;
 
             try
             {
-                Excel excel = new Excel(txtSheetPath.Text);
+                excel = new Excel(txtSheetPath.Text);
                 // The password prompt comes first. If it throws, nothing is built or written, and
-                // the finally block re-enables the interface.
+                // the catch block re-enables the interface.
                 ValidateAdminPass();
                 BlockUnlockInterface(false);
                 // Leaves room for two progress steps per product row. A sheet of 11 rows gives (11
@@ -170,17 +171,24 @@ namespace AtualizaProdutos.Views
                 Application.DoEvents();
 
                 // The insert runs on a thread-pool thread so the window keeps responding. The
-                // continuation runs off the UI thread, so the label change is sent back through
-                // BeginInvoke.
+                // continuation runs off the UI thread once the insert has ended, so the interface
+                // is re-enabled and the label changed through BeginInvoke.
                 Task.Run(() => database.Insert(result)).ContinueWith((t) =>
                 {
 
                     if (InvokeRequired)
                         BeginInvoke((MethodInvoker)delegate ()
                         {
-                            lblStartImport.Text = $"Importação realizada com sucesso!";
+                            BlockUnlockInterface(true);
+                            if (!t.IsFaulted)
+                                lblStartImport.Text = $"Importação realizada com sucesso!";
                         });
 
+                    if (t.IsFaulted)
+                    {
+                        MessageBox.Show(t.Exception.InnerException.Message, "Erro!");
+                        return;
+                    }
                     MessageBox.Show($"Importação realizada com sucesso!");
                 });
             }
@@ -190,10 +198,11 @@ namespace AtualizaProdutos.Views
                 //retornou um resultado no Receita/Web.
                 if (ex.Message != ("Alguns NCMs apresentaram erro, verifique!"))
                     MessageBox.Show(ex.Message, "Erro!");
+                BlockUnlockInterface(true);
             }
             finally
             {
-                BlockUnlockInterface(true);
+                excel?.Dispose();
             }
             
         }
