@@ -185,11 +185,9 @@ namespace AtualizaProdutos.Views
                         });
 
                     if (t.IsFaulted)
-                    {
                         MessageBox.Show(t.Exception.InnerException.Message, "Erro!");
-                        return;
-                    }
-                    MessageBox.Show($"Importação realizada com sucesso!");
+                    else
+                        MessageBox.Show($"Importação realizada com sucesso!");
                 });
             }
             catch (Exception ex)
