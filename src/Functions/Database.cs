@@ -242,9 +242,7 @@ namespace AtualizaProdutos.Functions
         public List<string> GetEmpresas()
         {
             var connectionPool = new SqlServer(_server, _database, _user, _password);
-            var query = "";
-
-            query = "Select CodEmpresa from Empresas";
+            var query = "Select CodEmpresa from Empresas";
 
             return connectionPool.RunReturnQuery(query);
         }
@@ -256,7 +254,7 @@ namespace AtualizaProdutos.Functions
         public List<string> GetCSOSNs()
         {
             var connectionPool = new SqlServer(_server, _database, _user, _password);
-            var queryGetCst = @"Select 
+            var queryGetCsosn = @"Select 
 	                                 Case 
 	                                   When Len(Rtrim(Ltrim(Codigo))) < 4
 	                                   Then Replicate('0', 4 - Len((Rtrim(Ltrim(Codigo))))) + Rtrim(Ltrim(Codigo))
@@ -267,7 +265,7 @@ namespace AtualizaProdutos.Functions
                                   where  
                                       CodEntidade = 183";
 
-            return connectionPool.RunReturnQuery(queryGetCst);
+            return connectionPool.RunReturnQuery(queryGetCsosn);
         }
 
         /// <summary>
@@ -276,7 +274,7 @@ namespace AtualizaProdutos.Functions
         public List<string> GetCSTs()
         {
             var connectionPool = new SqlServer(_server, _database, _user, _password);
-            var queryGetCsosn = @"Select 
+            var queryGetCst = @"Select 
 	                                Case 
 	                                   When Len(Rtrim(Ltrim(Codigo))) < 3
 	                                   Then Replicate('0', 3 - Len((Rtrim(Ltrim(Codigo))))) + Rtrim(Ltrim(Codigo))
@@ -287,7 +285,7 @@ namespace AtualizaProdutos.Functions
                                   where 
 	                                  CodEntidade = 27";
 
-            return connectionPool.RunReturnQuery(queryGetCsosn);
+            return connectionPool.RunReturnQuery(queryGetCst);
         }
 
         /// <summary>
