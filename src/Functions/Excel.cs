@@ -150,15 +150,15 @@ namespace AtualizaProdutos.Functions
         /// registered list. Invalid NCMs are collected, while other errors stop at the first bad
         /// row.
         /// </summary>
-        public List<Produto> BuildObject(Database _database, ImportData data)
+        public List<Produto> BuildObject(Database database, ImportData data)
         {
             Application.DoEvents();
             _menu.lblStartImport.Text = "Realizando Importação da planilha!";
 
             var products = new List<Produto>();
             var errors = new List<string>();
-            var errorsCsosn = new List<string>();
-            var errorsCst = new List<string>();
+            var registeredCsosns = new List<string>();
+            var registeredCsts = new List<string>();
 
             var countCsosn = 0;
             var countCst = 0;
@@ -169,22 +169,22 @@ namespace AtualizaProdutos.Functions
             try
             {
                 // Coleta CSOSN's e CST's cadastrados no Service.
-                errorsCsosn = _database.GetCSOSNs();
-                errorsCst = _database.GetCSTs();
+                registeredCsosns = database.GetCSOSNs();
+                registeredCsts = database.GetCSTs();
 
                 for (var row = 2; row <= _worksheet.Dimension.Rows; row++)
                 {
                     Application.DoEvents();
                     Produto prod = new Produto()
                     {
-                        CodProduto = $"{_worksheet.Cells[row, _codProdutoColumn].Value}".Trim() ?? "",
-                        Ncm = $"{_worksheet.Cells[row, _ncmColumn].Value}".Trim() ?? "",
-                        Cest = $"{_worksheet.Cells[row, _cestColumn].Value}".Trim() ?? "",
-                        SituacaoTributaria = $"{_worksheet.Cells[row, _stColumn].Value}".Trim() ?? "",
-                        CstContribuinte = $"{_worksheet.Cells[row, _cstContribColumn].Value}".Trim() ?? "",
-                        CstNaoContribuinte = $"{_worksheet.Cells[row, _cstNaoContribColumn].Value}".Trim() ?? "",
-                        CsosnContribuinte = $"{_worksheet.Cells[row, _csosnContribColumn].Value}".Trim() ?? "",
-                        CsosnNaoContribuinte = $"{_worksheet.Cells[row, _csosnNaoContribColumn].Value}".Trim() ?? ""
+                        CodProduto = $"{_worksheet.Cells[row, _codProdutoColumn].Value}".Trim(),
+                        Ncm = $"{_worksheet.Cells[row, _ncmColumn].Value}".Trim(),
+                        Cest = $"{_worksheet.Cells[row, _cestColumn].Value}".Trim(),
+                        SituacaoTributaria = $"{_worksheet.Cells[row, _stColumn].Value}".Trim(),
+                        CstContribuinte = $"{_worksheet.Cells[row, _cstContribColumn].Value}".Trim(),
+                        CstNaoContribuinte = $"{_worksheet.Cells[row, _cstNaoContribColumn].Value}".Trim(),
+                        CsosnContribuinte = $"{_worksheet.Cells[row, _csosnContribColumn].Value}".Trim(),
+                        CsosnNaoContribuinte = $"{_worksheet.Cells[row, _csosnNaoContribColumn].Value}".Trim()
                     };
 
                     // NCM errors are gathered and shown together after the loop rather than
@@ -240,7 +240,7 @@ namespace AtualizaProdutos.Functions
 
                     if (data.CsosnNaoContribuinteImport || data.CsosnContribuinteImport)
                     {
-                        foreach (var item in errorsCsosn)
+                        foreach (var item in registeredCsosns)
                         {
                             if (!string.IsNullOrEmpty(prod.CsosnContribuinte) && prod.CsosnContribuinte.Equals(item))
                             {
@@ -269,7 +269,7 @@ namespace AtualizaProdutos.Functions
 
                     if (data.CstNaoContribuinteImport || data.CstContribuinteImport)
                     {
-                        foreach (var item in errorsCst)
+                        foreach (var item in registeredCsts)
                         {
                             if (!string.IsNullOrEmpty(prod.CstContribuinte) && prod.CstContribuinte.Equals(item))
                             {
