@@ -51,9 +51,6 @@ namespace AtualizaProdutos.ConnectionPool
         {
             _sqlCon = new SqlConnection();
 
-            // Saving goes through Settings.Default; this local instance is not what gets written.
-            Properties.Settings configuracao = new Properties.Settings();
-
             try
             {
                 SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
