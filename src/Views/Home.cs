@@ -48,15 +48,15 @@ namespace AtualizaProdutos.Views
         /// <param name="e"></param>
         private void btnSearchFile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog o = new OpenFileDialog();
-            o.ShowDialog();
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.ShowDialog();
             // If the dialog is cancelled, FileName is empty and the path box is cleared.
-            txtSheetPath.Text = o.FileName;
+            txtSheetPath.Text = fileDialog.FileName;
         }
 
         #endregion General Functions
 
-        #region Database Conncetion Event
+        #region Database Connection Event
 
         /// <summary>
         /// Esta função é responsavel por testar
@@ -86,7 +86,7 @@ namespace AtualizaProdutos.Views
                 MessageBox.Show(ex.Message, "Erro");
             }
         }
-        #endregion Database Conncetion Event
+        #endregion Database Connection Event
 
         #region Excel Connection Event
 
@@ -181,13 +181,13 @@ namespace AtualizaProdutos.Views
                         {
                             BlockUnlockInterface(true);
                             if (!t.IsFaulted)
-                                lblStartImport.Text = $"Importação realizada com sucesso!";
+                                lblStartImport.Text = "Importação realizada com sucesso!";
                         });
 
                     if (t.IsFaulted)
                         MessageBox.Show(t.Exception.InnerException.Message, "Erro!");
                     else
-                        MessageBox.Show($"Importação realizada com sucesso!");
+                        MessageBox.Show("Importação realizada com sucesso!");
                 });
             }
             catch (Exception ex)
