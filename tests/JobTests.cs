@@ -8,7 +8,7 @@ using Xunit;
 namespace AtualizaProdutos.Tests
 {
     /// <summary>
-    /// One test a job of ../shared/PLAN.md, through the classes as Home joins them.
+    /// One test for each thing a user does with the window, through the classes as Home joins them.
     /// </summary>
     [Collection("App")]
     public class JobTests
@@ -26,7 +26,7 @@ namespace AtualizaProdutos.Tests
         }
 
         [Fact]
-        public void J1_StartShowsTheSavedConnection()
+        public void StartShowsTheSavedConnection()
         {
             Settings.Default.Server = "servidor-salvo";
             Settings.Default.Database = "BancoSalvo";
@@ -45,7 +45,7 @@ namespace AtualizaProdutos.Tests
         }
 
         [Fact]
-        public void J2_ConnectionTestSavesAGoodLoginAndRefusesTheOthers()
+        public void ConnectionTestSavesAGoodLoginAndRefusesTheOthers()
         {
             var sqlServer = new SqlServer(_app.Server, AppFixture.Database, AppFixture.User, AppFixture.Password);
             sqlServer.StartConnection();
@@ -66,7 +66,7 @@ namespace AtualizaProdutos.Tests
         }
 
         [Fact]
-        public void J4_SheetCheckCountsProductsAndNamesAMissingColumn()
+        public void SheetCheckCountsProductsAndNamesAMissingColumn()
         {
             var excel = new Excel(_app.Sheet(AppFixture.Header, new object[] { 1 }, new object[] { 2 }, new object[] { 3 }));
             excel.ValidateColumns();
@@ -80,7 +80,7 @@ namespace AtualizaProdutos.Tests
         }
 
         [Fact]
-        public void J5_ImportWritesTheChosenNonBlankFieldsAndOneAuditLineACompany()
+        public void ImportWritesTheChosenNonBlankFieldsAndOneAuditLineACompany()
         {
             var sheet = _app.Sheet(AppFixture.Header,
                 new object[] { 1, "22021000", "9999999", "F", 0, null, "102", null },
@@ -98,7 +98,7 @@ namespace AtualizaProdutos.Tests
         }
 
         [Fact]
-        public void J6_ImportWithPermiteVaziosClearsTheChosenBlankFields()
+        public void ImportWithPermiteVaziosClearsTheChosenBlankFields()
         {
             var sheet = _app.Sheet(AppFixture.Header,
                 new object[] { 10, null, null, "F", null, null, 102, null },
