@@ -43,7 +43,7 @@ namespace AtualizaProdutos.Functions
         /// Builds one UPDATE per product with only the selected, non-blank fields, plus one audit
         /// UPDATE per company, and sends them in batches.
         /// </summary>
-        public void Insert(List<Produto> produto)
+        public void Insert(List<Produto> produtos)
         {
             if (_menu.InvokeRequired)
             {
@@ -54,7 +54,7 @@ namespace AtualizaProdutos.Functions
                 }));
             }
 
-            var codEmpresa = GetEmpresas();
+            var codEmpresas = GetEmpresas();
 
             var queryEvento = "";
             var queryUpdate = "";
@@ -64,14 +64,14 @@ namespace AtualizaProdutos.Functions
             // so that path is handled separately.
             if (_data.WriteEmpty)
             {
-                InsertWithEmpty(produto);
+                InsertWithEmpty(produtos);
                 return;
             }
 
 
             try
             {
-                foreach (var model in produto)
+                foreach (var model in produtos)
                 {
                     TrimCsosn(model);
                     queryUpdate = queryUpdate + "Update Produtos Set";
@@ -151,7 +151,7 @@ namespace AtualizaProdutos.Functions
                     {
                         // One audit line per company, appended to the product's existing event
                         // text with today's date in dd/mm/yyyy (style 103).
-                        foreach (var codigo in codEmpresa)
+                        foreach (var codigo in codEmpresas)
                         {
                             Application.DoEvents();
                             queryEvento = queryEvento + $"Update LocalizaProdutos \r\n                                            Set EventosProduto = Cast(EventosProduto as Varchar(Max)) + Char(13) + Char(10) + 'AtualizaProdutos- ' + Convert(Varchar(Max), GetDate(), 103) + '- Altera Cadastro- Alterado dados Fiscais'\r\n                                        Where\r\n                                             CodProduto = " + codProduto + $"\r\n                                            and CodEmpresa = {codigo};";
@@ -291,9 +291,9 @@ namespace AtualizaProdutos.Functions
         /// <summary>
         /// Writes every selected field even when the cell is blank, clearing the stored value.
         /// </summary>
-        public void InsertWithEmpty(List<Produto> produto)
+        public void InsertWithEmpty(List<Produto> produtos)
         {
-            var codEmpresa = GetEmpresas();
+            var codEmpresas = GetEmpresas();
 
             var queryEvento = "";
             var queryUpdate = "";
@@ -302,7 +302,7 @@ namespace AtualizaProdutos.Functions
 
             try
             {
-                foreach (var model in produto)
+                foreach (var model in produtos)
                 {
                     TrimCsosn(model);
                     queryUpdate = queryUpdate + "Update Produtos Set";
@@ -355,7 +355,7 @@ namespace AtualizaProdutos.Functions
                     }
                     else
                     {
-                        foreach (var codigo in codEmpresa)
+                        foreach (var codigo in codEmpresas)
                         {
                             Application.DoEvents();
                             queryEvento = queryEvento + $"Update LocalizaProdutos \r\n                                            Set EventosProduto = Cast(EventosProduto as Varchar(Max)) + Char(13) + Char(10) + 'AtualizaProdutos- ' + Convert(Varchar(Max), GetDate(), 103) + '- Altera Cadastro- Alterado dados Fiscais'\r\n                                        Where\r\n                                             CodProduto = " + codProduto + $"\r\n                                            and CodEmpresa = {codigo};";
